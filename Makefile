@@ -1,0 +1,21 @@
+# make       builds the program (and its tests) with xbuild, Release
+# make test  builds and runs all tests under a virtual X display
+# make run   builds and starts the program; FILE=notes.notnet opens that note file
+CONFIG = Release
+OUT = src/MyNotesDotNet/bin/$(CONFIG)
+TESTOUT = tests/MyNotesDotNet.Tests/bin/$(CONFIG)
+
+all: build
+
+build:
+	xbuild /nologo /verbosity:minimal /p:Configuration=$(CONFIG) MyNotesDotNet.sln
+	gcc -shared -fPIC -Wall -o $(OUT)/libUSER32.so stubs/user32.c
+	cp $(OUT)/libUSER32.so $(TESTOUT)/
+
+test: build
+	MONO_IOMAP=all xvfb-run -a nunit-console -nologo -noshadow -noresult $(TESTOUT)/MyNotesDotNet.Tests.dll
+
+run: build
+	MONO_IOMAP=all mono $(OUT)/MyNotesDotNet.exe $(if $(FILE),"$(FILE)")
+
+.PHONY: all build test run
