@@ -46,6 +46,24 @@ namespace MyRtbExtended
 
         private void FillFontSizeDropDown()
         {
+            ToolStripDropDownButton tsddbFontSize = new ToolStripDropDownButton();
+            tsddbFontSize.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            tsddbFontSize.Name = "tsddbFontSize";
+            tsddbFontSize.Tag = "fontsize";
+            tsddbFontSize.Text = "Schriftgrad";
+
+            tsddbFontSize.DropDownItems.Add("Standard");
+            int[] sizes = { 8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 26, 28, 36, 48, 72 };
+            foreach (int size in sizes)
+            {
+                tsddbFontSize.DropDownItems.Add(size.ToString());
+            }
+
+            tsddbFontSize.DropDownOpening += new EventHandler(tsddbFontSize_DropDownOpening);
+            tsddbFontSize.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsddbFontSize_DropDownItemClicked);
+
+            //right after the font name button
+            ts1.Items.Insert(ts1.Items.IndexOf(tsddbFontName) + 1, tsddbFontSize);
         }
 
         private void tsddbDateTime_DropDownOpening(object sender, EventArgs e)
