@@ -28,8 +28,7 @@ namespace MyNotesDotNet.Tests
             sourceTree.AddNode(MyRtfTreeView.RtfTreeView.NodeType.note, "Erste Notiz");
             sourceTree.SaveToXml(file, sourceTree.Nodes[0], true);
 
-            FormMain form = new FormMain();
-            Ui.Call(form, "ApplySettings", Program.progSettings, true);
+            FormMain form = Ui.Build();
             Ui.Set(form, "secondArgument", file);
             Ui.Call(form, "Load_Method", Ui.Mode("LoadMode", "newtreeonstart"));
 

@@ -22,11 +22,31 @@ namespace MyNotesDotNet.Tests
         /// </summary>
         public static FormMain Start()
         {
-            Program.progSettings = new Settings();
-            FormMain form = new FormMain();
-            Call(form, "ApplySettings", Program.progSettings, true);
+            FormMain form = Build();
             Call(form, "New_Method");
             return form;
+        }
+
+        /// <summary>
+        /// FormMain built as Program.Main builds it, with its window handles created as showing it
+        /// would (the tree raises AfterSelect only then) and its settings applied as Form1_Load does.
+        /// </summary>
+        public static FormMain Build()
+        {
+            Program.progSettings = new Settings();
+            FormMain form = new FormMain();
+            CreateHandles(form);
+            Call(form, "ApplySettings", Program.progSettings, true);
+            return form;
+        }
+
+        static void CreateHandles(Control control)
+        {
+            IntPtr handle = control.Handle;
+            foreach (Control child in control.Controls)
+            {
+                CreateHandles(child);
+            }
         }
 
         public static object Call(object target, string name, params object[] args)
