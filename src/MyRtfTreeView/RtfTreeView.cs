@@ -989,6 +989,8 @@ namespace MyRtfTreeView
                         RtbBox.Rtf = tempRtb.Rtf;
                         tempRtb.Clear();
                     }
+                    //loading leaves RtbBox unmodified, so ReadRtfIntoNode would not store the text
+                    newNode.RtfText = RtbBox.Rtf;
                     NotesCount++;
                     RtbBox.Enabled = true;
                     Modified = true;

@@ -7,7 +7,7 @@ using MyStandardDialogs;
 namespace MyNotesDotNet.Tests
 {
     [TestFixture]
-    public class DialogTests
+    public class DialogTests : FormTests
     {
         [Test]
         public void InfoShowsTheProductName()

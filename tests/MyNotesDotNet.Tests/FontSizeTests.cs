@@ -5,7 +5,7 @@ using NUnit.Framework;
 namespace MyNotesDotNet.Tests
 {
     [TestFixture]
-    public class FontSizeTests
+    public class FontSizeTests : FormTests
     {
         static ToolStripItem Item(ToolStripDropDownButton button, string text)
         {

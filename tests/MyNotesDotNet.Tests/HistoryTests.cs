@@ -5,7 +5,7 @@ using MyRtfTreeView;
 namespace MyNotesDotNet.Tests
 {
     [TestFixture]
-    public class HistoryTests
+    public class HistoryTests : FormTests
     {
         [Test]
         public void BackAndForwardThroughTheSelectedNotes()

@@ -5,7 +5,7 @@ using NUnit.Framework;
 namespace MyNotesDotNet.Tests
 {
     [TestFixture]
-    public class PrintTests
+    public class PrintTests : FormTests
     {
         [Test]
         public void PreviewCopiesTheNoteAndMakesOnePage()

@@ -7,7 +7,7 @@ using MyRtfTreeView;
 namespace MyNotesDotNet.Tests
 {
     [TestFixture]
-    public class SortTests
+    public class SortTests : FormTests
     {
         static string[] SortFolder(string handler)
         {

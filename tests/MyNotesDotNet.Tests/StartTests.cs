@@ -4,7 +4,7 @@ using NUnit.Framework;
 namespace MyNotesDotNet.Tests
 {
     [TestFixture]
-    public class StartTests
+    public class StartTests : FormTests
     {
         [Test]
         public void NewNotebookOnStart()

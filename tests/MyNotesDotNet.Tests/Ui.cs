@@ -8,11 +8,24 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using NUnit.Framework;
 using MyRtfTreeView;
 using MyRtbExtended;
 
 namespace MyNotesDotNet.Tests
 {
+    /// <summary>
+    /// Base of the fixtures that open windows: closes them after each test.
+    /// </summary>
+    public abstract class FormTests
+    {
+        [TearDown]
+        public void CloseWindows()
+        {
+            Ui.CloseAll();
+        }
+    }
+
     static class Ui
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -28,24 +41,30 @@ namespace MyNotesDotNet.Tests
         }
 
         /// <summary>
-        /// FormMain built as Program.Main builds it, with its window handles created as showing it
-        /// would (the tree raises AfterSelect only then) and its settings applied as Form1_Load does.
+        /// FormMain built as Program.Main builds it and shown as Application.Run shows it, but with
+        /// Form1_Load, whose last step is the lock, detached; its settings are applied as Form1_Load
+        /// does. Shown, its controls are visible and the tree raises AfterSelect.
         /// </summary>
         public static FormMain Build()
         {
             Program.progSettings = new Settings();
             FormMain form = new FormMain();
-            CreateHandles(form);
+            MethodInfo load = typeof(FormMain).GetMethod("Form1_Load", All);
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, load);
+            form.Show();
             Call(form, "ApplySettings", Program.progSettings, true);
             return form;
         }
 
-        static void CreateHandles(Control control)
+        /// <summary>
+        /// Closes every open window, answering No where the main window asks to save.
+        /// </summary>
+        public static void CloseAll()
         {
-            IntPtr handle = control.Handle;
-            foreach (Control child in control.Controls)
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
-                CreateHandles(child);
+                Answering(DialogResult.No, form.Close);
+                form.Dispose();
             }
         }
 
@@ -139,17 +158,70 @@ namespace MyNotesDotNet.Tests
         }
 
         /// <summary>
-        /// Runs the action, answers each message box it shows with answer and returns their texts.
+        /// Runs the action, answers each message box it shows with answer and returns their texts;
+        /// a file dialog gets fileName typed in and is accepted.
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action)
+        public static List<string> Answering(DialogResult answer, Action action, string fileName = null)
         {
             List<string> messages = new List<string>();
             WithDialogs(action, dialog =>
             {
-                messages.Add(Get<string>(dialog, "msgbox_text"));
-                dialog.DialogResult = answer;
+                if (dialog.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add(Get<string>(dialog, "msgbox_text"));
+                    dialog.DialogResult = answer;
+                }
+                else
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox)
+                        && box.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
             });
             return messages;
+        }
+
+        /// <summary>
+        /// Adds a note where the selection says and types its text, then moves on as selecting
+        /// another node would, so the text is stored in the note.
+        /// </summary>
+        public static TreeNode AddNote(FormMain form, string name, string text)
+        {
+            RtfTreeView tree = Tree(form);
+            TreeNode note = tree.AddNode(RtfTreeView.NodeType.note, name);
+            tree.SelectedNode = note;
+            RichTextBox rtb = Editor(form).RichTextBox;
+            rtb.Text = text;
+            rtb.Modified = true;
+            tree.ReadRtfIntoNode();
+            return note;
+        }
+
+        public static TreeNode AddFolder(FormMain form, TreeNode parent, string name)
+        {
+            Tree(form).SelectedNode = parent;
+            TreeNode folder = Tree(form).AddNode(RtfTreeView.NodeType.folder, name);
+            Tree(form).SelectedNode = folder;
+            return folder;
+        }
+
+        /// <summary>
+        /// What a drop of the files from a file manager hands on.
+        /// </summary>
+        public static DragEventArgs Dropped(params string[] files)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, files);
+            return new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
+        }
+
+        public static string Status(FormMain form)
+        {
+            return Get<ToolStripStatusLabel>(form, "tsslNodesNumber").Text;
+        }
+
+        public static string RtfText(TreeNode note)
+        {
+            return Get<string>(note, "RtfText");
         }
 
         public static string TempDir()
