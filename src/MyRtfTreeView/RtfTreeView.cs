@@ -335,7 +335,7 @@ namespace MyRtfTreeView
             //If you called this method the node should NOT be null but you never know.
             if (SelectedNode != null)
             {
-                if (!SelectedNode.Equals(TopNode))
+                if (!SelectedNode.Equals(Nodes[0]))
                 {
                     string delQuest;
 
@@ -1122,7 +1122,7 @@ namespace MyRtfTreeView
                 }
                 else if (SelectedNode == null)
                 {
-                    TopNode.Nodes.Insert(0, tnTop);
+                    Nodes[0].Nodes.Insert(0, tnTop);
                 }
                 else if (SelectedNode is FolderNode)
                 {
