@@ -197,7 +197,12 @@ namespace MyNotesDotNet
                 RichTextBoxFinds rbf = RichTextBoxFinds.None;
                 if (tsmiSearchMatchCase.Checked) { rbf = RichTextBoxFinds.MatchCase; }
 
-                rtfTreeView.RtbBox.Find(tstbSearchText.Text.Trim(), rbf);
+                // Find does not select the match on every platform, so it is selected here
+                int found = rtfTreeView.RtbBox.Find(tstbSearchText.Text.Trim(), rbf);
+                if (found > -1)
+                {
+                    rtfTreeView.RtbBox.Select(found, tstbSearchText.Text.Trim().Length);
+                }
             }
 
             rtfTreeView.Focus();

@@ -125,6 +125,11 @@ namespace MyRtbExtended
                     {
                         FindText(findStr, 0, options);
                     }
+                    else
+                    {
+                        // Find does not select the match on every platform
+                        rtb.Select(matchPos, findStr.Length);
+                    }
                 }
             }
 
@@ -162,7 +167,11 @@ namespace MyRtbExtended
                         RichTextBoxFinds.MatchCase | RichTextBoxFinds.Reverse :
                         RichTextBoxFinds.Reverse;
 
-                    rtb.Find(findText, 0, lastIndex, method);
+                    int matchPos = rtb.Find(findText, 0, lastIndex, method);
+                    if (matchPos > -1)
+                    {
+                        rtb.Select(matchPos, findText.Length);
+                    }
                 }
             }
 

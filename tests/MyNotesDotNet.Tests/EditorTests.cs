@@ -1,0 +1,143 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+using MyRtbExtended;
+
+namespace MyNotesDotNet.Tests
+{
+    [TestFixture]
+    public class EditorTests : FormTests
+    {
+        RtbExtended editor;
+        RichTextBox rtb;
+
+        [SetUp]
+        public void NoteWithSelection()
+        {
+            FormMain form = Ui.Start();
+            Ui.AddNote(form, "Notiz", "Hallo Welt");
+            Ui.Click(form, "tsbToggleShowFormat_Click");
+            editor = Ui.Editor(form);
+            rtb = editor.RichTextBox;
+            rtb.Select(0, 5);
+        }
+
+        /// <summary>
+        /// Clicks the item: a toolbar button reports its click through the toolbar's ItemClicked
+        /// (which PerformClick does not raise here), a menu item through its drop-down's.
+        /// </summary>
+        void Press(string name)
+        {
+            ToolStripItem item = Ui.Get<ToolStripItem>(editor, name);
+            if (item.Owner is ToolStripDropDown)
+            {
+                item.PerformClick();
+            }
+            else
+            {
+                Ui.Call(item.Owner, "OnItemClicked", new ToolStripItemClickedEventArgs(item));
+            }
+            rtb.Select(0, 5);
+        }
+
+        void Keys(Keys keys)
+        {
+            Ui.Call(editor, "rtb1_KeyDown", rtb, new KeyEventArgs(keys));
+            rtb.Select(0, 5);
+        }
+
+        [Test]
+        public void FontStylesByButtonAndShortcut()
+        {
+            Press("tsbBold");
+            Assert.IsTrue(rtb.SelectionFont.Bold);
+            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F);
+            Assert.IsFalse(rtb.SelectionFont.Bold);
+
+            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.K);
+            Press("tsbUnderline");
+            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D);
+            Assert.AreEqual(FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout, rtb.SelectionFont.Style);
+            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.U);
+            Assert.AreEqual(FontStyle.Italic | FontStyle.Strikeout, rtb.SelectionFont.Style);
+
+            rtb.Select(6, 4);
+            Assert.AreEqual(FontStyle.Regular, rtb.SelectionFont.Style, "only the selection");
+        }
+
+        [Test]
+        public void LargerSmallerAndColours()
+        {
+            float size = rtb.SelectionFont.Size;
+            Press("tsbIncreaseFontSize");
+            Assert.AreEqual(size + 1, rtb.SelectionFont.Size);
+            Press("tsbDecreaseFontSize");
+            Press("tsbDecreaseFontSize");
+            Assert.AreEqual(size - 1, rtb.SelectionFont.Size);
+
+            Press("tsmiRedForeColor");
+            Assert.AreEqual(Color.Red.ToArgb(), rtb.SelectionColor.ToArgb());
+            Press("tsmiYellowBackColor");
+            Assert.AreEqual(Color.Yellow.ToArgb(), rtb.SelectionBackColor.ToArgb());
+        }
+
+        [Test]
+        public void ParagraphAlignment()
+        {
+            Press("tsbCenter");
+            Assert.AreEqual(HorizontalAlignment.Center, rtb.SelectionAlignment);
+            Press("tsbRight");
+            Assert.AreEqual(HorizontalAlignment.Right, rtb.SelectionAlignment);
+            Assert.IsTrue(Ui.Get<ToolStripButton>(editor, "tsbRight").Checked);
+            Assert.IsFalse(Ui.Get<ToolStripButton>(editor, "tsbCenter").Checked);
+            Press("tsbLeft");
+            Assert.AreEqual(HorizontalAlignment.Left, rtb.SelectionAlignment);
+        }
+
+        [Test]
+        public void BulletsAndIndents()
+        {
+            rtb.SelectionIndent = 1;
+            Assume.That(rtb.SelectionIndent, Is.EqualTo(1), "this platform's RichTextBox keeps no paragraph indents or bullets");
+            rtb.SelectionIndent = 0;
+
+            Press("tsbBullets");
+            Assert.IsTrue(rtb.SelectionBullet);
+            Press("tsbBullets");
+            Assert.IsFalse(rtb.SelectionBullet);
+
+            Press("tsbIncreaseIndent");
+            Press("tsbIncreaseIndent");
+            Press("tsbDecreaseIndent");
+            Assert.AreEqual(25, rtb.SelectionIndent);
+
+            // the hanging indent has no button of its own: it is an item tagged "hangingindent"
+            ToolStripButton hanging = new ToolStripButton();
+            hanging.Tag = "hangingindent";
+            Ui.Call(editor, "ts1_ItemClicked", null, new ToolStripItemClickedEventArgs(hanging));
+            Assert.AreEqual(25, rtb.SelectionHangingIndent);
+            Ui.Call(editor, "ts1_ItemClicked", null, new ToolStripItemClickedEventArgs(hanging));
+            Assert.AreEqual(0, rtb.SelectionHangingIndent);
+        }
+
+        [Test]
+        public void ZoomAndDate()
+        {
+            Press("tsmiZoom200");
+            Assert.AreEqual(2f, rtb.ZoomFactor);
+            Ui.Call(editor, "tsddbZoom_DropDownOpening", null, EventArgs.Empty);
+            Assert.IsTrue(Ui.Get<ToolStripMenuItem>(editor, "tsmiZoom200").Checked);
+            Assert.IsFalse(Ui.Get<ToolStripMenuItem>(editor, "tsmiZoom100").Checked);
+
+            ToolStripDropDownButton date = Ui.Get<ToolStripDropDownButton>(editor, "tsddbDateTime");
+            date.ShowDropDown();
+            ToolStripItem today = date.DropDownItems[0];
+            date.HideDropDown();
+            rtb.Select(6, 4);
+            today.PerformClick();
+            Assert.AreEqual("Hallo " + DateTime.Now.ToShortDateString(), rtb.Text.TrimEnd());
+        }
+    }
+}
