@@ -42,9 +42,12 @@ namespace MyNotesDotNet.Tests
             rtb.Select(0, 5);
         }
 
-        void Keys(Keys keys)
+        /// <summary>
+        /// Presses Ctrl+Shift and the key in the editor.
+        /// </summary>
+        void Shortcut(Keys key)
         {
-            Ui.Call(editor, "rtb1_KeyDown", rtb, new KeyEventArgs(keys));
+            Ui.Call(editor, "rtb1_KeyDown", rtb, new KeyEventArgs(Keys.Control | Keys.Shift | key));
             rtb.Select(0, 5);
         }
 
@@ -53,14 +56,14 @@ namespace MyNotesDotNet.Tests
         {
             Press("tsbBold");
             Assert.IsTrue(rtb.SelectionFont.Bold);
-            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F);
+            Shortcut(Keys.F);
             Assert.IsFalse(rtb.SelectionFont.Bold);
 
-            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.K);
+            Shortcut(Keys.K);
             Press("tsbUnderline");
-            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D);
+            Shortcut(Keys.D);
             Assert.AreEqual(FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout, rtb.SelectionFont.Style);
-            Keys(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.U);
+            Shortcut(Keys.U);
             Assert.AreEqual(FontStyle.Italic | FontStyle.Strikeout, rtb.SelectionFont.Style);
 
             rtb.Select(6, 4);

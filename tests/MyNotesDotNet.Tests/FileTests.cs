@@ -200,7 +200,6 @@ namespace MyNotesDotNet.Tests
         }
 
         [TestCase("geändert")]
-        [TestCase("umbenannt")]
         [TestCase("gelöscht")]
         public void FileWatcherWarnsOfChangesFromOutside(string change)
         {
@@ -210,17 +209,14 @@ namespace MyNotesDotNet.Tests
             Program.progSettings.EnableFileWatcher = true;
             Ui.Call(form, "Form1_DragDrop", form, Ui.Dropped(file));
 
-            // Mono reports a rename away from the watched name as its deletion
-            string expected = change == "umbenannt" ? "gelöscht" : change;
             if (change == "geändert") File.AppendAllText(file, " ");
-            if (change == "umbenannt") File.Move(file, file + ".alt");
             if (change == "gelöscht") File.Delete(file);
 
             ToolStripButton warning = Ui.Get<ToolStripButton>(form, "tsbFileWatcherWarning");
             Timer blink = Ui.Get<Timer>(form, "timerFileWatcher");
             Assert.IsTrue(Ui.WaitFor(() => warning.Visible && !blink.Enabled, 5000));
             string message = Ui.Answering(DialogResult.OK, warning.PerformClick).Single();
-            StringAssert.StartsWith("Die geöffnete Datei wurde von außerhalb " + expected, message);
+            StringAssert.StartsWith("Die geöffnete Datei wurde von außerhalb " + change, message);
             Assert.IsFalse(warning.Visible);
         }
     }

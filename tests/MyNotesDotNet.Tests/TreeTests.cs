@@ -107,7 +107,8 @@ namespace MyNotesDotNet.Tests
             Ui.Click(form, "tsmiPasteNode_Click");
             TreeNode copy = second.Nodes[0];
             Assert.AreEqual("Erster", copy.Text);
-            Assert.AreEqual("Text der Notiz", copy.Nodes[0].Text == "Notiz" ? TextOf(copy.Nodes[0]) : null);
+            Assert.AreEqual("Notiz", copy.Nodes[0].Text);
+            Assert.AreEqual("Text der Notiz", TextOf(copy.Nodes[0]));
             Assert.AreEqual("4 Ordner, 2 Notizen", Ui.Status(form));
 
             tree.SelectedNode = note;
