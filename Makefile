@@ -12,8 +12,10 @@ build:
 	gcc -shared -fPIC -Wall -o $(OUT)/libUSER32.so stubs/user32.c
 	cp $(OUT)/libUSER32.so $(TESTOUT)/
 
+# -noreset: System.Drawing's start opens and closes a first connection to the X server; a virtual
+# server that resets then can drop the window system's connection that follows it.
 test: build
-	MONO_IOMAP=all xvfb-run -a nunit-console -nologo -noshadow -noresult $(TESTOUT)/MyNotesDotNet.Tests.dll
+	MONO_IOMAP=all xvfb-run -a -s -noreset nunit-console -nologo -noshadow -noresult $(TESTOUT)/MyNotesDotNet.Tests.dll
 
 run: build
 	MONO_IOMAP=all mono $(OUT)/MyNotesDotNet.exe $(if $(FILE),"$(FILE)")
