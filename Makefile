@@ -1,5 +1,6 @@
 # make       builds the program (and its tests) with xbuild, Release
-# make test  builds and runs all tests under a virtual X display
+# make test  builds, starts the stand-in printer (stubs/printer.sh, as root) and runs all tests
+#            under a virtual X display
 # make run   builds and starts the program; FILE=notes.notnet opens that note file
 CONFIG = Release
 OUT = src/MyNotesDotNet/bin/$(CONFIG)
@@ -15,6 +16,7 @@ build:
 # -noreset: System.Drawing's start opens and closes a first connection to the X server; a virtual
 # server that resets then can drop the window system's connection that follows it.
 test: build
+	stubs/printer.sh
 	MONO_IOMAP=all xvfb-run -a -s -noreset nunit-console -nologo -noshadow -noresult $(TESTOUT)/MyNotesDotNet.Tests.dll
 
 run: build

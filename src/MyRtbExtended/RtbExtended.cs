@@ -83,6 +83,19 @@ namespace MyRtbExtended
 
         private void rtb1_SelectionChanged(object sender, EventArgs e)
         {
+            //Mono's RichTextBox raises SelectionChanged while SelectedRtf is being set, and its
+            //SelectionAlignment throws then: the toolbar keeps its state until the next change
+            try
+            {
+                ShowSelectionFormat();
+            }
+            catch (NullReferenceException)
+            {
+            }
+        }
+
+        private void ShowSelectionFormat()
+        {
             if (rtb1.Visible)
             {
                 Font myFont = GetFontDetails();
@@ -261,6 +274,20 @@ namespace MyRtbExtended
         /// <returns>Current font, else if selection, cumulative font.</returns>
         private Font GetFontDetails()
         {
+            //Mono's RichTextBox throws from SelectionFont where Windows returns a font or null
+            //(at the end of a line, over an empty line): then take the box's own font
+            try
+            {
+                return ReadFontDetails();
+            }
+            catch (NullReferenceException)
+            {
+                return rtb1.Font;
+            }
+        }
+
+        private Font ReadFontDetails()
+        {
             int start = rtb1.SelectionStart;
             int length = rtb1.SelectionLength;
 
@@ -408,7 +435,8 @@ namespace MyRtbExtended
             else
             {
                 rtbTemp.Rtf = rtb1.SelectedRtf;
-                for (int i = 0; i < len; i++)
+                //at the end of a note Mono's SelectionLength can reach past the selected text
+                for (int i = 0; i < len && i < rtbTemp.TextLength; i++)
                 {
                     rtbTemp.Select(offset + i, 1);
                     rtbTemp.SelectionFont = new Font(rtbTemp.SelectionFont.FontFamily, fontSize, rtbTemp.SelectionFont.Style);

@@ -98,7 +98,9 @@ namespace MyRtbPrinter {
 
         public void PrintShowPreview() {
             // The preview builds its pages by running the same BeginPrint and PrintPage handlers
-            // as a real print.
+            // as a real print. Mono's print dialog leaves its own controller on the document, which
+            // Mono's preview would then use and print for real: a standard one lets it use its own.
+            this.printDocument.PrintController = new StandardPrintController();
             this.printPreviewDialog.ShowDialog();
         } 
         

@@ -588,11 +588,11 @@ namespace MyRtfTreeView
                     if (Path.GetExtension(fn) == ".rtf" || Path.GetExtension(fn) == ".txt")
                     {
                         filesToAdd.Add(fn);
+                        ImportNotesFromFileList(new string[] { fn }, Path.GetExtension(fn) == ".txt" ? LoadType.txt : LoadType.rtf);
                         continue;
                     }
                     showlowpriorWarnung = true;
                 }
-                ImportNotesFromFileList(filesToAdd.ToArray(), LoadType.rtf);
                 if (showlowpriorWarnung)
                 {
                     string warningInfoText = "Nur Dateien mit der Erweiterung .rtf oder .txt können über Drag&Drop importiert werden.";
@@ -612,6 +612,7 @@ namespace MyRtfTreeView
 
         public void CopyOrCutSelectedNode(CopyType copyType)
         {
+            ReadRtfIntoNode();
             if (SelectedNode != null)
             {
                 if (SelectedNode == Nodes[0])
@@ -752,17 +753,17 @@ namespace MyRtfTreeView
             //because the List doesn't accept such additions - but see below.
             //If you want you can count the nodes yourself and save this count while copying the nodes to the lists and
             //add this count to every name before adding the nodes, or you do it like I do it below.
-            int c = 0;  //my solution is to add an increasing number to the node's text thus they will be uniqe
+            int c = 0;  //my solution is to add a separator that is no digit and an increasing number to the node's text thus they will be uniqe
 
             foreach (TreeNode tn in sortedNode.Nodes)
             {
                 if (tn is FolderNode)
                 {
-                    folderNodeList.Add(tn.Text + c++, tn);
+                    folderNodeList.Add(tn.Text + "\u0001" + c++, tn);
                 }
                 else if (tn is NoteNode)
                 {
-                    noteNodeList.Add(tn.Text + c++, tn);
+                    noteNodeList.Add(tn.Text + "\u0001" + c++, tn);
                 }
             }
 
@@ -898,7 +899,8 @@ namespace MyRtfTreeView
                 }
                 else if (saveType == SaveType.txt)
                 {
-                    RtbBox.SaveFile(saveFileName, RichTextBoxStreamType.PlainText);
+                    //Mono's SaveFile writes plain text as ASCII, which loses umlauts
+                    File.WriteAllText(saveFileName, RtbBox.Text);
                 }
             }
         }
@@ -1165,6 +1167,13 @@ namespace MyRtfTreeView
                     {
                     //Read all RTF- and text-notes as RTF-strings 
                         (tnFile as NoteNode).RtfText = File.ReadAllText(fi.FullName, Encoding.Default);
+                        if (fi.Extension == ".txt")  //Mono reads plain text as RTF without an error, so store it as RTF
+                        {
+                            tempRtb.Font = RtbBox.Font;
+                            tempRtb.Text = (tnFile as NoteNode).RtfText;
+                            (tnFile as NoteNode).RtfText = tempRtb.Rtf;
+                            tempRtb.Clear();
+                        }
                     }
                     catch (UnauthorizedAccessException ex1)
                     {

@@ -10,13 +10,14 @@ namespace MyNotesDotNet.Tests
     [TestFixture]
     public class EditorTests : FormTests
     {
+        FormMain form;
         RtbExtended editor;
         RichTextBox rtb;
 
         [SetUp]
         public void NoteWithSelection()
         {
-            FormMain form = Ui.Start();
+            form = Ui.Start();
             Ui.AddNote(form, "Notiz", "Hallo Welt");
             Ui.Click(form, "tsbToggleShowFormat_Click");
             editor = Ui.Editor(form);
@@ -123,6 +124,29 @@ namespace MyNotesDotNet.Tests
             Assert.AreEqual(25, rtb.SelectionHangingIndent);
             Ui.Call(editor, "ts1_ItemClicked", null, new ToolStripItemClickedEventArgs(hanging));
             Assert.AreEqual(0, rtb.SelectionHangingIndent);
+        }
+
+        [Test]
+        public void CaretAtTheEndAndSelectionOverAnEmptyLineInAReloadedNote()
+        {
+            TreeNode note = Ui.AddNote(form, "Fett", "\neins zwei\n\ndrei");
+            rtb.Select(1, 4);
+            rtb.SelectionFont = new Font(rtb.Font, FontStyle.Bold);
+            rtb.Modified = true;
+            Ui.Tree(form).SelectedNode = Ui.Tree(form).Nodes[0];
+            Ui.Tree(form).SelectedNode = note;
+            string text = rtb.Text;
+            ToolStripButton bold = Ui.Get<ToolStripButton>(editor, "tsbBold");
+            rtb.Select(1, 4);
+            Assert.IsTrue(bold.Checked);
+
+            // Ctrl+End: where the box gives no font for the caret, the toolbar shows the box's font
+            rtb.Select(rtb.TextLength, 0);
+            Assert.IsFalse(bold.Checked);
+            // Shift+Up twice from "drei" selects from the start of "eins zwei" over the empty line
+            rtb.Select(1, text.IndexOf("drei") - 1);
+            Assert.IsTrue(form.Visible);
+            Assert.AreEqual(text, rtb.Text);
         }
 
         [Test]

@@ -148,13 +148,13 @@ namespace MyNotesDotNet.Tests
             FormMain form = Ui.Start();
             RtfTreeView tree = Ui.Tree(form);
             RichTextBox rtb = Ui.Editor(form).RichTextBox;
-            Ui.AddNote(form, "Notiz", "Hallo Welt");
+            Ui.AddNote(form, "Notiz", "Liebe Grüße\naus München!");
             string rtfFile = Path.Combine(dir, "als rtf.rtf");
             string textFile = Path.Combine(dir, "als text.txt");
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "tsmiExportAsRtf_Click"), rtfFile);
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "tsmiExportAsText_Click"), textFile);
             StringAssert.StartsWith(@"{\rtf", File.ReadAllText(rtfFile));
-            Assert.AreEqual("Hallo Welt", File.ReadAllText(textFile).TrimEnd());
+            Assert.AreEqual("Liebe Grüße\naus München!", File.ReadAllText(textFile).TrimEnd());
 
             Ui.Click(form, "tsmiShowStatusbar_Click");
             tree.SelectedNode = tree.Nodes[0];
@@ -178,9 +178,33 @@ namespace MyNotesDotNet.Tests
                 {
                     tree.SelectedNode = tree.Nodes[0];
                     tree.SelectedNode = note;
-                    Assert.AreEqual("Hallo Welt", rtb.Text.TrimEnd(), name);
+                    Assert.AreEqual("Liebe Grüße\naus München!", rtb.Text.TrimEnd(), name);
                 }
             }
+        }
+
+        [Test]
+        public void TextFilesKeepTheirLinesAndUmlautsDroppedOrInAFolder()
+        {
+            File.WriteAllText(Path.Combine(dir, "Liste.txt"), "eins\nzwei\ndrei Äpfel\n");
+            string folder = Path.Combine(dir, "Urlaub");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "Packen.txt"), "Sonnencreme\nBadehose\nBücher\n");
+            FormMain form = Ui.Start();
+            RtfTreeView tree = Ui.Tree(form);
+            tree.SelectedNode = tree.Nodes[0];
+            tree.ImportFolderFromDirTree(folder);
+            tree.SelectedNode = tree.Nodes[0];
+            Ui.Call(tree, "OnDragDrop", Ui.Dropped(Path.Combine(dir, "Liste.txt")));
+
+            RichTextBox rtb = Ui.Editor(form).RichTextBox;
+            tree.SelectedNode = tree.Nodes[0].Nodes[1].Nodes[0];
+            Assert.AreEqual("Sonnencreme\nBadehose\nBücher", rtb.Text.TrimEnd());
+            rtb.Select(0, 4);
+            Assert.AreEqual(rtb.Font, rtb.SelectionFont);
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Assert.AreEqual("Liste", tree.SelectedNode.Text);
+            Assert.AreEqual("eins\nzwei\ndrei Äpfel", rtb.Text.TrimEnd());
         }
 
         [Test]

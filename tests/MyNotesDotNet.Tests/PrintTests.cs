@@ -1,4 +1,4 @@
-using System.Drawing.Printing;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -8,7 +8,7 @@ namespace MyNotesDotNet.Tests
     public class PrintTests : FormTests
     {
         [Test]
-        public void PreviewCopiesTheNoteAndMakesOnePage()
+        public void PrintThenPreviewPrintsOnceAndPreviewsOnePage()
         {
             FormMain form = Ui.Start();
             var tree = Ui.Tree(form);
@@ -17,11 +17,27 @@ namespace MyNotesDotNet.Tests
             rtb.Text = "Eine Notiz zum Drucken";
 
             MyRtbPrinter.MyRtbPrinter printer = Ui.Editor(form).printer;
-            PreviewPrintController preview = new PreviewPrintController();
-            printer.PrintDocument.PrintController = preview;
-            printer.PrintDocument.Print();
+            // a page each: whether it went to the preview (true) or to the printer (false)
+            List<bool> pages = new List<bool>();
+            printer.PrintDocument.PrintPage += delegate { pages.Add(printer.PrintDocument.PrintController.IsPreview); };
+            Ui.WithDialogs(() =>
+            {
+                Ui.Click(form, "tsmiPrint_Click");
+                Ui.Click(form, "tsmiPrintPreview_Click");
+            }, dialog =>
+            {
+                if (dialog is PrintPreviewDialog)
+                {
+                    Ui.WaitFor(() => pages.Count > 1, 3000);
+                    dialog.Close();
+                }
+                else
+                {
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+            });
 
-            Assert.AreEqual(1, preview.GetPreviewPageInfo().Length);
+            CollectionAssert.AreEqual(new[] { false, true }, pages);
             Assert.AreEqual(rtb.Text, Ui.Get<RichTextBox>(printer, "printRichTextBox").Text.TrimEnd());
         }
     }

@@ -14,28 +14,32 @@ namespace MyNotesDotNet.Tests
             FormMain form = Ui.Start();
             RtfTreeView tree = Ui.Tree(form);
             tree.SelectedNode = tree.Nodes[0];
-            // AddNode inserts at the top: the folder holds Notiz 10, Notiz 2, Ordner b, Ordner A
+            // AddNode inserts at the top: the folder holds Notiz 12, ..., Notiz 1, Ordner b, Ordner A, Ordner A
+            tree.AddNode(RtfTreeView.NodeType.folder, "Ordner A");
             tree.AddNode(RtfTreeView.NodeType.folder, "Ordner A");
             tree.AddNode(RtfTreeView.NodeType.folder, "Ordner b");
-            tree.AddNode(RtfTreeView.NodeType.note, "Notiz 2");
-            tree.AddNode(RtfTreeView.NodeType.note, "Notiz 10");
+            for (int i = 1; i <= 12; i++)
+            {
+                tree.AddNode(RtfTreeView.NodeType.note, "Notiz " + i);
+            }
 
             Ui.Click(form, handler);
             return tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
         }
 
+        static readonly string[] Folders = { "Ordner A", "Ordner A", "Ordner b" };
+        static readonly string[] Notes = Enumerable.Range(1, 12).Select(i => "Notiz " + i).ToArray();
+
         [Test]
         public void SortFoldersThenNotes()
         {
-            CollectionAssert.AreEqual(new[] { "Ordner A", "Ordner b", "Notiz 2", "Notiz 10" },
-                SortFolder("tsmiSortFolderNotes_Click"));
+            CollectionAssert.AreEqual(Folders.Concat(Notes), SortFolder("tsmiSortFolderNotes_Click"));
         }
 
         [Test]
         public void SortNotesThenFolders()
         {
-            CollectionAssert.AreEqual(new[] { "Notiz 2", "Notiz 10", "Ordner A", "Ordner b" },
-                SortFolder("tsmiSortNotesFolder_Click"));
+            CollectionAssert.AreEqual(Notes.Concat(Folders), SortFolder("tsmiSortNotesFolder_Click"));
         }
 
         [Test]

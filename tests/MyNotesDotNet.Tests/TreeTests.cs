@@ -122,6 +122,29 @@ namespace MyNotesDotNet.Tests
             Assert.IsFalse(Ui.Get<ToolStripMenuItem>(form, "tsmiPasteNode").Enabled);
         }
 
+        [Test]
+        public void CopyAndCutRightAfterTypingKeepTheTypedText()
+        {
+            TreeNode first = Ui.AddFolder(form, tree.Nodes[0], "Erster");
+            TreeNode note = Ui.AddNote(form, "Kuchen", "Mehl");
+            TreeNode second = Ui.AddFolder(form, tree.Nodes[0], "Zweiter");
+            RichTextBox rtb = Ui.Editor(form).RichTextBox;
+
+            foreach (string handler in new[] { "tsmiCopyNode_Click", "tsmiCutNode_Click" })
+            {
+                tree.SelectedNode = note;
+                rtb.AppendText(" und Zucker");
+                rtb.Modified = true;  // as typing leaves it
+                string typed = rtb.Text.TrimEnd();
+                Ui.Click(form, handler);
+                tree.SelectedNode = second;
+                Ui.Click(form, "tsmiPasteNode_Click");
+                Assert.AreEqual(typed, TextOf(second.Nodes[0]), handler);
+                Assert.AreEqual("3 Ordner, 2 Notizen", Ui.Status(form));
+            }
+            Assert.AreEqual(0, first.Nodes.Count);
+        }
+
         string TextOf(TreeNode note)
         {
             tree.SelectedNode = note;
