@@ -15,9 +15,10 @@ build:
 
 # -noreset: System.Drawing's start opens and closes a first connection to the X server; a virtual
 # server that resets then can drop the window system's connection that follows it.
+# LANG: the tests' text files are UTF-8, which plain text is read as only in a UTF-8 locale.
 test: build
 	stubs/printer.sh
-	MONO_IOMAP=all xvfb-run -a -s -noreset nunit-console -nologo -noshadow -noresult $(TESTOUT)/MyNotesDotNet.Tests.dll
+	LANG=C.UTF-8 MONO_IOMAP=all xvfb-run -a -s -noreset nunit-console -nologo -noshadow -noresult $(TESTOUT)/MyNotesDotNet.Tests.dll
 
 run: build
 	MONO_IOMAP=all mono $(OUT)/MyNotesDotNet.exe $(if $(FILE),"$(FILE)")
