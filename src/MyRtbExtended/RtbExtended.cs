@@ -380,11 +380,50 @@ namespace MyRtbExtended
             }
         }
 
+        /// <summary>
+        /// Gives each run of selected characters with one font in one line the font that change
+        /// makes of it.
+        /// </summary>
+        private void ChangeSelectedFonts(Func<Font, Font> change)
+        {
+            //Mono's RichTextBox sets SelectedRtf out of order or unformatted, counts line breaks twice in
+            //SelectionLength and throws from SelectionFont on an empty line: so rtb1 is formatted itself
+            string text = rtb1.Text;
+            int start = rtb1.SelectionStart;
+            int end = start + rtb1.SelectedText.Length;
+            int runStart = start;
+            Font runFont = null;
+            for (int i = start; i <= end; i++)
+            {
+                Font font = null;
+                if (i < end && text[i] != '\n')
+                {
+                    rtb1.Select(i, 1);
+                    try
+                    {
+                        font = rtb1.SelectionFont;
+                    }
+                    catch (NullReferenceException)
+                    {
+                    }
+                }
+                if (runFont == null || !runFont.Equals(font))
+                {
+                    if (runFont != null)
+                    {
+                        rtb1.Select(runStart, i - runStart);
+                        rtb1.SelectionFont = change(runFont);
+                    }
+                    runStart = i;
+                    runFont = font;
+                }
+            }
+            rtb1.Select(start, end - start);
+        }
+
         private void ChangeFontStyle(FontStyle style, bool add)
         {
-            int SSt = rtb1.SelectionStart;
             int len = rtb1.SelectionLength;
-            int offset = 0;
             if (len <= 1 && rtb1.SelectionFont != null)
             {
                 if (add)
@@ -398,22 +437,7 @@ namespace MyRtbExtended
             }
             else
             {
-                rtbTemp.Rtf = rtb1.SelectedRtf;
-                for (int i = 0; i < len; i++)
-                {
-                    rtbTemp.Select(offset + i, 1);
-                    if (add)
-                    {
-                        rtbTemp.SelectionFont = new Font(rtbTemp.SelectionFont, rtbTemp.SelectionFont.Style | style);
-                    }
-                    else
-                    {
-                        rtbTemp.SelectionFont = new Font(rtbTemp.SelectionFont, rtbTemp.SelectionFont.Style & ~style);
-                    }
-                }
-                rtbTemp.Select(offset, len);
-                rtb1.SelectedRtf = rtbTemp.SelectedRtf;
-                rtb1.Select(SSt, len);
+                ChangeSelectedFonts(font => new Font(font, add ? font.Style | style : font.Style & ~style));
             }
         }
 
@@ -424,9 +448,7 @@ namespace MyRtbExtended
                 throw new System.InvalidProgramException("Invalid font size parameter to ChangeFontSize");
             }
 
-            int SSt = rtb1.SelectionStart;
             int len = rtb1.SelectionLength;
-            int offset = 0;
 
             if (len <= 1 && rtb1.SelectionFont != null)
             {
@@ -434,16 +456,7 @@ namespace MyRtbExtended
             }
             else
             {
-                rtbTemp.Rtf = rtb1.SelectedRtf;
-                //at the end of a note Mono's SelectionLength can reach past the selected text
-                for (int i = 0; i < len && i < rtbTemp.TextLength; i++)
-                {
-                    rtbTemp.Select(offset + i, 1);
-                    rtbTemp.SelectionFont = new Font(rtbTemp.SelectionFont.FontFamily, fontSize, rtbTemp.SelectionFont.Style);
-                }
-                rtbTemp.Select(offset, len);
-                rtb1.SelectedRtf = rtbTemp.SelectedRtf;
-                rtb1.Select(SSt, len);
+                ChangeSelectedFonts(font => new Font(font.FontFamily, fontSize, font.Style));
             }
         }
 
@@ -456,10 +469,7 @@ namespace MyRtbExtended
                 fontFamily = fontFamilyName;
             }
 
-            //Save initial selection position and length
-            int selStart = rtb1.SelectionStart;
             int sellen = rtb1.SelectionLength;
-            int offset = 0;
 
             //If length is one char or less, just set the SelectionFont
             if (sellen <= 1 && rtb1.SelectionFont != null)
@@ -468,18 +478,7 @@ namespace MyRtbExtended
             }
             else //Otherwise change the whole range to the new font
             {
-                rtbTemp.Rtf = rtb1.SelectedRtf; //Get the selection RTF to work with
-
-                for (int i = 0; i < sellen; i++)
-                {
-                    rtbTemp.Select(offset + i, 1);
-                    rtbTemp.SelectionFont = new Font(fontFamily, rtbTemp.SelectionFont.Size, rtbTemp.SelectionFont.Style);
-                }
-                rtbTemp.Select(offset, sellen);
-
-                //Replace selected RTF and put the selection back
-                rtb1.SelectedRtf = rtbTemp.SelectedRtf;
-                rtb1.Select(selStart, sellen);
+                ChangeSelectedFonts(font => new Font(fontFamily, font.Size, font.Style));
             }
         }
 

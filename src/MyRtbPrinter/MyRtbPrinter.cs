@@ -83,6 +83,7 @@ namespace MyRtbPrinter {
         
         
         public void PrintRtbContent(string printDocumentName) {
+            this.printDocument.PrintController = new StandardPrintController();
             if (this.printDialog.ShowDialog() == DialogResult.OK) {
                 this.printDocument.DocumentName = printDocumentName;
                 try {
@@ -98,8 +99,8 @@ namespace MyRtbPrinter {
 
         public void PrintShowPreview() {
             // The preview builds its pages by running the same BeginPrint and PrintPage handlers
-            // as a real print. Mono's print dialog leaves its own controller on the document, which
-            // Mono's preview would then use and print for real: a standard one lets it use its own.
+            // as a real print. Mono's print dialog and preview each leave their own controller on the
+            // document, which the other would then use: a standard one lets each use its own.
             this.printDocument.PrintController = new StandardPrintController();
             this.printPreviewDialog.ShowDialog();
         } 

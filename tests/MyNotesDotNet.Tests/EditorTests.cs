@@ -150,6 +150,45 @@ namespace MyNotesDotNet.Tests
         }
 
         [Test]
+        public void BoldAndSizeReachExactlyTheSelectionAtTheEndAndOverLineBreaks()
+        {
+            var fontSize = (ToolStripDropDownButton)editor.ToolStrip.Items["tsddbFontSize"];
+            ToolStripItem size14 = fontSize.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "14");
+            // the last word; from the "i" of "eins" to the space after "zwei", over a line break
+            // and over an empty line: text, start and end of the selection
+            var notes = new[] { Tuple.Create("eins zwei drei", 10, 14), Tuple.Create("eins\nzwei drei", 1, 10),
+                Tuple.Create("eins\n\nzwei drei", 1, 11) };
+            foreach (var note in notes)
+            {
+                foreach (bool bold in new[] { true, false })
+                {
+                    rtb.Text = note.Item1;
+                    rtb.Select(note.Item2, note.Item3 - note.Item2);
+                    if (bold)
+                    {
+                        Press("tsbBold");
+                    }
+                    else
+                    {
+                        size14.PerformClick();
+                    }
+
+                    Assert.IsTrue(form.Visible);
+                    Assert.AreEqual(note.Item1, rtb.Text);
+                    for (int i = 0; i < note.Item1.Length; i++)
+                    {
+                        if (note.Item1[i] != '\n')
+                        {
+                            rtb.Select(i, 1);
+                            Assert.AreEqual(i >= note.Item2 && i < note.Item3,
+                                bold ? rtb.SelectionFont.Bold : rtb.SelectionFont.Size == 14f, note.Item1 + ": " + i);
+                        }
+                    }
+                }
+            }
+        }
+
+        [Test]
         public void ZoomAndDate()
         {
             Press("tsmiZoom200");

@@ -36,16 +36,6 @@ namespace MyNotesDotNet.Tests
             Item(fontSize, "Standard").PerformClick();
             rtb.Select(0, 5);
             Assert.AreEqual(rtb.Font.Size, rtb.SelectionFont.Size);
-
-            // the last word of a long line, made larger step by step
-            rtb.Text = "Das ist ein langer Satz mit einem Wort am Ende";
-            foreach (string size in new[] { "36", "48", "72" })
-            {
-                rtb.Select(42, 4);
-                Item(fontSize, size).PerformClick();
-            }
-            rtb.Select(45, 1);
-            Assert.AreEqual(72f, rtb.SelectionFont.Size);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace MyNotesDotNet.Tests
     public class PrintTests : FormTests
     {
         [Test]
-        public void PrintThenPreviewPrintsOnceAndPreviewsOnePage()
+        public void PrintPreviewAndPrintAgainPrintTwiceAndPreviewOnePage()
         {
             FormMain form = Ui.Start();
             var tree = Ui.Tree(form);
@@ -24,6 +24,7 @@ namespace MyNotesDotNet.Tests
             {
                 Ui.Click(form, "tsmiPrint_Click");
                 Ui.Click(form, "tsmiPrintPreview_Click");
+                Ui.Click(form, "tsmiPrint_Click");
             }, dialog =>
             {
                 if (dialog is PrintPreviewDialog)
@@ -37,7 +38,7 @@ namespace MyNotesDotNet.Tests
                 }
             });
 
-            CollectionAssert.AreEqual(new[] { false, true }, pages);
+            CollectionAssert.AreEqual(new[] { false, true, false }, pages);
             Assert.AreEqual(rtb.Text, Ui.Get<RichTextBox>(printer, "printRichTextBox").Text.TrimEnd());
         }
     }

@@ -138,6 +138,8 @@ namespace MyNotesDotNet.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                // a dialog shown again (the print dialog is) is handed on again
+                handled.RemoveWhere(dialog => !dialog.Visible);
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (dialog.Modal && dialog.Visible && handled.Add(dialog))
