@@ -83,19 +83,6 @@ namespace MyRtbExtended
 
         private void rtb1_SelectionChanged(object sender, EventArgs e)
         {
-            //Mono's RichTextBox raises SelectionChanged while SelectedRtf is being set, and its
-            //SelectionAlignment throws then: the toolbar keeps its state until the next change
-            try
-            {
-                ShowSelectionFormat();
-            }
-            catch (NullReferenceException)
-            {
-            }
-        }
-
-        private void ShowSelectionFormat()
-        {
             if (rtb1.Visible)
             {
                 Font myFont = GetFontDetails();
