@@ -276,9 +276,12 @@ namespace MyRtbExtended
         private Font ReadFontDetails()
         {
             int start = rtb1.SelectionStart;
-            int length = rtb1.SelectionLength;
+            //Mono counts each line break twice in SelectionLength and throws from SelectionFont on an
+            //empty line: so the selected text is counted and its line breaks are skipped
+            string text = rtb1.SelectedText;
+            int length = text.Length;
 
-            int offset = 0;
+            int offset = length - text.TrimStart('\n').Length;
 
             //if nothing or less than or equal to one char is selected
             if (length <= 1)
@@ -304,8 +307,12 @@ namespace MyRtbExtended
                 float allFontSize = rtbTemp.SelectionFont.Size;
                 FontStyle flagsAvailable = flags & rtbTemp.SelectionFont.Style;
 
-                for (int i = 1; i < length; i++)
+                for (int i = 1; offset + i < length; i++)
                 {
+                    if (text[offset + i] == '\n')
+                    {
+                        continue;
+                    }
                     rtbTemp.Select(offset + i, 1);
 
                     flagsAvailable &= rtbTemp.SelectionFont.Style;
@@ -354,10 +361,21 @@ namespace MyRtbExtended
             {
                 if (dg.Font.FontFamily.IsStyleAvailable(FontStyle.Regular))
                 {
-                    rtb1.SelectionFont = dg.Font;
-                    if (full)
+                    Action apply = () =>
                     {
-                        rtb1.SelectionColor = dg.Color;
+                        rtb1.SelectionFont = dg.Font;
+                        if (full)
+                        {
+                            rtb1.SelectionColor = dg.Color;
+                        }
+                    };
+                    if (rtb1.SelectionLength <= 1)
+                    {
+                        apply();
+                    }
+                    else
+                    {
+                        ChangeSelectedFonts(font => apply());
                     }
                 }
                 else
@@ -368,13 +386,15 @@ namespace MyRtbExtended
         }
 
         /// <summary>
-        /// Gives each run of selected characters with one font in one line the font that change
-        /// makes of it.
+        /// Selects each run of selected characters with one font in one line and calls change with
+        /// its font.
         /// </summary>
-        private void ChangeSelectedFonts(Func<Font, Font> change)
+        private void ChangeSelectedFonts(Action<Font> change)
         {
             //Mono's RichTextBox sets SelectedRtf out of order or unformatted, counts line breaks twice in
-            //SelectionLength and throws from SelectionFont on an empty line: so rtb1 is formatted itself
+            //SelectionLength and throws from SelectionFont on an empty line, and its SelectionFont and
+            //SelectionColor setters reach past a range over a line break: so rtb1 is formatted itself,
+            //one line at a time
             string text = rtb1.Text;
             int start = rtb1.SelectionStart;
             int end = start + rtb1.SelectedText.Length;
@@ -399,7 +419,7 @@ namespace MyRtbExtended
                     if (runFont != null)
                     {
                         rtb1.Select(runStart, i - runStart);
-                        rtb1.SelectionFont = change(runFont);
+                        change(runFont);
                     }
                     runStart = i;
                     runFont = font;
@@ -424,7 +444,7 @@ namespace MyRtbExtended
             }
             else
             {
-                ChangeSelectedFonts(font => new Font(font, add ? font.Style | style : font.Style & ~style));
+                ChangeSelectedFonts(font => rtb1.SelectionFont = new Font(font, add ? font.Style | style : font.Style & ~style));
             }
         }
 
@@ -443,7 +463,7 @@ namespace MyRtbExtended
             }
             else
             {
-                ChangeSelectedFonts(font => new Font(font.FontFamily, fontSize, font.Style));
+                ChangeSelectedFonts(font => rtb1.SelectionFont = new Font(font.FontFamily, fontSize, font.Style));
             }
         }
 
@@ -465,7 +485,7 @@ namespace MyRtbExtended
             }
             else //Otherwise change the whole range to the new font
             {
-                ChangeSelectedFonts(font => new Font(fontFamily, font.Size, font.Style));
+                ChangeSelectedFonts(font => rtb1.SelectionFont = new Font(fontFamily, font.Size, font.Style));
             }
         }
 
@@ -691,7 +711,14 @@ namespace MyRtbExtended
                 case "default": color = rtb1.ForeColor; break;
             }
 
-            rtb1.SelectionColor = color;
+            if (rtb1.SelectionLength <= 1)
+            {
+                rtb1.SelectionColor = color;
+            }
+            else
+            {
+                ChangeSelectedFonts(font => rtb1.SelectionColor = color);
+            }
         }
 
         private void tsddbFontBackColor_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)

@@ -189,6 +189,35 @@ namespace MyNotesDotNet.Tests
         }
 
         [Test]
+        public void BarStartsFromAndColourReachesExactlyASelectionOverALineBreak()
+        {
+            var fontSize = (ToolStripDropDownButton)editor.ToolStrip.Items["tsddbFontSize"];
+            rtb.Text = "eins\nzwei drei";
+            // from the "i" of "eins" to the space after "zwei": bold, then bold once more takes it away
+            rtb.Select(1, 9);
+            Press("tsbBold");
+            rtb.Select(1, 9);
+            Press("tsbBold");
+            rtb.Select(1, 9);
+            fontSize.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "14").PerformClick();
+            Press("tsbIncreaseFontSize");
+            rtb.Select(1, 9);
+            Press("tsmiRedForeColor");
+
+            for (int i = 0; i < rtb.TextLength; i++)
+            {
+                if (rtb.Text[i] != '\n')
+                {
+                    rtb.Select(i, 1);
+                    bool selected = i >= 1 && i < 10;
+                    Assert.IsFalse(rtb.SelectionFont.Bold, "bold: " + i);
+                    Assert.AreEqual(selected ? 15f : 10f, rtb.SelectionFont.Size, "size: " + i);
+                    Assert.AreEqual(selected, rtb.SelectionColor.ToArgb() == Color.Red.ToArgb(), "red: " + i);
+                }
+            }
+        }
+
+        [Test]
         public void ZoomAndDate()
         {
             Press("tsmiZoom200");
