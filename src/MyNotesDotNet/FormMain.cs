@@ -248,6 +248,8 @@ namespace MyNotesDotNet
                 if (dr == DialogResult.Yes)
                 {
                     Save_Method(SaveMode.save);
+                    // (a save that was cancelled or failed leaves the notes modified and the window open)
+                    e.Cancel = rtfTreeView.Modified;
                 }
                 else
                 {
@@ -1191,6 +1193,10 @@ namespace MyNotesDotNet
                 if (result == DialogResult.Yes)
                 {
                     Save_Method(SaveMode.save);
+                    if (rtfTreeView.Modified)  // (the save was cancelled or failed)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -1229,6 +1235,10 @@ namespace MyNotesDotNet
                     if (result == DialogResult.Yes)
                     {
                         Save_Method(SaveMode.save);
+                        if (rtfTreeView.Modified)  // (the save was cancelled or failed)
+                        {
+                            return;
+                        }
                     }
                     else
                     {
@@ -1503,12 +1513,18 @@ namespace MyNotesDotNet
                 {
                     bool fswStatusBeforeSave = this.fswFileWatcher.EnableRaisingEvents;
                     this.fswFileWatcher.EnableRaisingEvents = false;
-                    rtfTreeView.SaveToXml(fileFullName, rtfTreeView.Nodes[0], true);
+                    bool written = rtfTreeView.SaveToXml(fileFullName, rtfTreeView.Nodes[0], true);
                     this.fswFileWatcher.EnableRaisingEvents = fswStatusBeforeSave;
+                    // (a file that could not be written does not become the opened file)
+                    if (!written)
+                    {
+                        return;
+                    }
 
                     IsAlreadyBeingSaved = true;
                     OpenedFileName = fileFullName;
                     this.Text = Program.GetMainFormTitle(Path.GetFileName(OpenedFileName));
+                    SetFileWatcher();
                 }
                 else
                 {
@@ -1518,9 +1534,13 @@ namespace MyNotesDotNet
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 this.IsAlreadyBeingSaved = false;
+                SetFileWatcher();
+                MessageBox.Show(
+                    "Die Daten konnten nicht gespeichert werden. Der Speichervorgang wurde abgebrochen.\r\nFehler: " + ex.Message,
+                    Application.ProductName);
             }
             finally
             {
@@ -1600,6 +1620,7 @@ namespace MyNotesDotNet
                     rtbExt.RichTextBox.Font = settings.RtfFont;
                     rtbExt.RichTextBox.Rtf = rtf;
                     rtbExt.RichTextBox.SelectionStart = startpos;
+                    rtbExt.RichTextBox.ResumeLayout();
                 }
             }
         }

@@ -191,6 +191,7 @@ namespace MyNotesDotNet
             fileInAppDirForm.StartPosition = FormStartPosition.Manual;
             fileInAppDirForm.Location = location;
             fileInAppDirForm.ShowDialog();
+            fileInAppDirForm.Dispose();
         }
 
 

@@ -77,7 +77,7 @@ namespace MyRtbExtended
                 item.DropDownItems.Add(date.ToShortDateString());
                 item.DropDownItems.Add(date.ToShortDateString() + " " + date.ToShortTimeString());
                 item.DropDownItems.Add(date.ToLongDateString());
-                item.DropDownItems.Add(date.ToLongDateString() + ", " + date.Hour + "." + date.Minute + " Uhr");
+                item.DropDownItems.Add(date.ToLongDateString() + ", " + date.Hour + "." + date.Minute.ToString("00") + " Uhr");
             }
         }
 
@@ -350,6 +350,10 @@ namespace MyRtbExtended
                 {
                     dg.Color = rtb1.ForeColor;
                 }
+                else
+                {
+                    dg.Color = rtb1.SelectionColor;
+                }
             }
             else
             {
@@ -383,6 +387,7 @@ namespace MyRtbExtended
                     MessageBox.Show("Diese Schriftart wird leider nicht unterstützt.", Application.ProductName);
                 }
             }
+            dg.Dispose();
         }
 
         /// <summary>
@@ -493,9 +498,9 @@ namespace MyRtbExtended
         {
             if (pnlParagraph.Visible)
             {
-                int left = rtb1.SelectionIndent / 10;
-                int right = rtb1.SelectionRightIndent / 10;
-                int hanging = rtb1.SelectionHangingIndent / 10;
+                int left = rtb1.SelectionIndent / 5;
+                int right = rtb1.SelectionRightIndent / 5;
+                int hanging = rtb1.SelectionHangingIndent / 5;
 
                 if (left < trackBarLeftBorder.Maximum)
                 {

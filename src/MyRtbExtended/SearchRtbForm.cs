@@ -113,7 +113,8 @@ namespace MyRtbExtended
             /// <summary>
             /// Searches forward from startIndex; on no match it calls itself again from position 0,
             /// so the search wraps past the end of the note. Callers reach it only after
-            /// IsFindTextPresent has found the text.
+            /// IsFindTextPresent has found the text, but that check compares by culture ("ae" is
+            /// found in "Cæsar") and Find does not, so a search from 0 does not call itself again.
             /// </summary>
             private void FindText(string findStr, int startIndex,
                                    RichTextBoxFinds options)
@@ -121,11 +122,11 @@ namespace MyRtbExtended
                 if (!String.IsNullOrEmpty(findStr))
                 {
                     int matchPos = rtb.Find(findStr, startIndex, options);
-                    if (matchPos == -1)
+                    if (matchPos == -1 && startIndex > 0)
                     {
                         FindText(findStr, 0, options);
                     }
-                    else
+                    else if (matchPos > -1)
                     {
                         // Find does not select the match on every platform
                         rtb.Select(matchPos, findStr.Length);
@@ -178,12 +179,12 @@ namespace MyRtbExtended
             /// <summary>
             /// Replaces only when the current selection equals the search text under the current
             /// case rule, so a replace must follow a search that selected a match; it does not move
-            /// on to the next match.
+            /// on to the next match. An empty search text replaces nothing.
             /// </summary>
             private void ReplaceSelection(string oldText, string newText, bool matchCase)
             {
-                bool doReplace = matchCase ?
-                    rtb.SelectedText == oldText : rtb.SelectedText.ToUpper() == oldText.ToUpper();
+                bool doReplace = oldText != "" && (matchCase ?
+                    rtb.SelectedText == oldText : rtb.SelectedText.ToUpper() == oldText.ToUpper());
 
                 if (doReplace)
                 {

@@ -25,6 +25,10 @@ namespace MyRtbPrinter {
         /// run.
         /// </summary>
         private int checkPrint;
+        /// <summary>
+        /// Number of the page that PrintPage prints, counted from 1 in every print or preview run.
+        /// </summary>
+        private int page;
 
         public PrintDocument PrintDocument {
             get {
@@ -62,9 +66,12 @@ namespace MyRtbPrinter {
         
         private void printDocument_BeginPrint(object sender, PrintEventArgs e) {
             // Taking a fresh copy each time means a preview and a later print both start from
-            // character 0 with the current text.
-            this.printRichTextBox.Rtf = this.inputRichTextBox.Rtf;
+            // character 0 with the current text, or with the selected text where the print dialog
+            // was left on Selection.
+            this.printRichTextBox.Rtf = this.printDocument.PrinterSettings.PrintRange == PrintRange.Selection ?
+                this.inputRichTextBox.SelectedRtf : this.inputRichTextBox.Rtf;
             this.checkPrint = 0;
+            this.page = 0;
         } 
         
         
@@ -72,9 +79,15 @@ namespace MyRtbPrinter {
             // Print returns the index just past the last character that fit. Example: with 5000
             // characters and a first page that fits 0 to 2099, it returns 2100, which is below
             // 5000, so another page follows starting at 2100; pages end once the cursor reaches
-            // 5000.
-            this.checkPrint = this.printRichTextBox.Print(this.checkPrint, this.printRichTextBox.TextLength, e);
-            if (this.checkPrint < this.printRichTextBox.TextLength) {
+            // 5000. For a page range, the pages before its first page are only measured, and pages
+            // end with its last page.
+            PrinterSettings settings = this.printDocument.PrinterSettings;
+            bool somePages = settings.PrintRange == PrintRange.SomePages;
+            for (this.page++; somePages && this.page < settings.FromPage && this.checkPrint < this.printRichTextBox.TextLength; this.page++) {
+                this.checkPrint = this.printRichTextBox.Print(this.checkPrint, this.printRichTextBox.TextLength, e, false);
+            }
+            this.checkPrint = this.printRichTextBox.Print(this.checkPrint, this.printRichTextBox.TextLength, e, true);
+            if (this.checkPrint < this.printRichTextBox.TextLength && !(somePages && this.page >= settings.ToPage)) {
                 e.HasMorePages = true;
                 return;
             }
@@ -102,6 +115,8 @@ namespace MyRtbPrinter {
             // as a real print. Mono's print dialog and preview each leave their own controller on the
             // document, which the other would then use: a standard one lets each use its own.
             this.printDocument.PrintController = new StandardPrintController();
+            // The preview shows the whole text, whatever range the print dialog was left on.
+            this.printDocument.PrinterSettings.PrintRange = PrintRange.AllPages;
             this.printPreviewDialog.ShowDialog();
         } 
         
@@ -148,7 +163,7 @@ namespace MyRtbPrinter {
 
             
             // Unterklasse bzw. öffentliche Funktion der Unterklasse
-            public int Print(int charFrom, int charTo, PrintPageEventArgs e) {
+            public int Print(int charFrom, int charTo, PrintPageEventArgs e, bool render) {
                 // Calculate the area to print
                 RECT rectToPrint;
                 // The margin bounds set the area the text fills, and the page bounds below set the
@@ -179,9 +194,9 @@ namespace MyRtbPrinter {
 
                 IntPtr wp = IntPtr.Zero;
                 IntPtr lp = IntPtr.Zero;
-                // lp holds 1 and is sent as wParam, which tells the control to render and not only
-                // measure; wp will hold the pointer to the structure and is sent as lParam.
-                lp = new IntPtr(1);
+                // lp holds 1 (render) or 0 (only measure) and is sent as wParam; wp will hold the
+                // pointer to the structure and is sent as lParam.
+                lp = new IntPtr(render ? 1 : 0);
                 wp = IntPtr.Zero;
 
                 // The message takes a pointer, so the structure is copied into unmanaged memory,

@@ -476,11 +476,11 @@ namespace MyRtfTreeView
 
                 //Scrollen 
                 int unten = Height - targetPoint.Y;
-                if (unten < (Height / 2) && unten > 0 && SelectedNode.NextVisibleNode != null)
+                if (unten < (Height / 2) && unten > 0 && SelectedNode != null && SelectedNode.NextVisibleNode != null)
                 {
                     SelectedNode.NextVisibleNode.EnsureVisible();
                 }
-                else if (unten > (Height / 2) && unten < Height && SelectedNode.PrevVisibleNode != null)
+                else if (unten > (Height / 2) && unten < Height && SelectedNode != null && SelectedNode.PrevVisibleNode != null)
                 {
                     SelectedNode.PrevVisibleNode.EnsureVisible();
                 }
@@ -508,8 +508,8 @@ namespace MyRtfTreeView
                     moveNode = (NoteNode)e.Data.GetData(typeof(NoteNode));
                 }
 
-                //Ziel bestimmen, Ziel nicht in einen Unterknoten des zu verschiebenden Knoten legen, Ziel ungleich zu verschiebedne Knoten
-                if (!moveNode.Equals(targetNode) && !ContainsNode(moveNode, targetNode))
+                //Ziel bestimmen (kein Ziel unter dem letzten Knoten), Ziel nicht in einen Unterknoten des zu verschiebenden Knoten legen, Ziel ungleich zu verschiebedne Knoten
+                if (targetNode != null && !moveNode.Equals(targetNode) && !ContainsNode(moveNode, targetNode))
                 {
                     if (e.Effect == DragDropEffects.Move)
                     {
@@ -633,7 +633,7 @@ namespace MyRtfTreeView
         {
             if (SelectedNode != null && tnTemp != null)
             {
-                if ((SelectedNode is NoteNode) || (SelectedNode != tnOld && !ContainsNode(tnOld, SelectedNode)))
+                if ((SelectedNode is NoteNode && !(doCut && ContainsNode(tnOld, SelectedNode))) || (SelectedNode != tnOld && !ContainsNode(tnOld, SelectedNode)))
                 {
                     if (SelectedNode == null)
                     {
@@ -1235,6 +1235,7 @@ namespace MyRtfTreeView
                     "Der Bericht konnte unter diesem Namen nicht gespeichert werden." +
                     "\r\nFehler:\r\n" + e2.Message, Application.ProductName);
             }
+            rtbReport.Dispose();
         }
 
         #endregion
@@ -1269,7 +1270,7 @@ namespace MyRtfTreeView
         /// <param name="initialNode">the maximum xml-stack-frame.</param>
         /// <param name="isFullSaving">If false "modified" cannot be set false since there are unsaved nodes other the saved ones.
         /// So don't forget to save the whole notebook after additional content has been saved.</param>
-        /// <returns>always true</returns>
+        /// <returns>false if the file could not be written</returns>
         public bool SaveToXml(string fileName, TreeNode initialNode, bool isFullSaving)
         {
             bool writeSuccess = true;
@@ -1312,6 +1313,7 @@ namespace MyRtfTreeView
                     "Versuchen Sie zunächst, sie unter einem anderen Namen oder auf einem anderen Laufwerk zu speichern." +
                     "\r\nFehler: " + e1.Message,
                     Application.ProductName);
+                writeSuccess = false;
             }
             catch (IOException ex)
             {
@@ -1320,6 +1322,7 @@ namespace MyRtfTreeView
                     "Versuchen Sie zunächst, sie unter einem anderen Namen oder auf einem anderen Laufwerk zu speichern." +
                     "\r\nFehler: " + ex.Message,
                     Application.ProductName);
+                writeSuccess = false;
             }
             return writeSuccess;
         }

@@ -83,6 +83,9 @@ namespace MyNotesDotNet.Tests
 
             Press("tsmiRedForeColor");
             Assert.AreEqual(Color.Red.ToArgb(), rtb.SelectionColor.ToArgb());
+            // the full font dialog starts from the selection's colour, so OK keeps it
+            Ui.WithDialogs(() => Press("tsmiFont"), dialog => ((Button)dialog.AcceptButton).PerformClick());
+            Assert.AreEqual(Color.Red.ToArgb(), rtb.SelectionColor.ToArgb());
             Press("tsmiYellowBackColor");
             Assert.AreEqual(Color.Yellow.ToArgb(), rtb.SelectionBackColor.ToArgb());
         }

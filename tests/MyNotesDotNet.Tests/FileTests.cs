@@ -59,6 +59,31 @@ namespace MyNotesDotNet.Tests
         }
 
         [Test]
+        public void ClosingStaysOpenWhereTheSaveIsCancelledOrFails()
+        {
+            FormMain form = Notebook();
+            Ui.WithDialogs(form.Close, dialog =>
+            {
+                if (dialog.GetType().Name == "MessageBoxForm")
+                {
+                    dialog.DialogResult = DialogResult.Yes;
+                }
+                else
+                {
+                    ((Button)dialog.CancelButton).PerformClick();
+                }
+            });
+            Assert.IsTrue(form.Visible);
+
+            Ui.Set(form, "OpenedFileName", Path.Combine(dir, "fehlt", "buch.notnet"));
+            Ui.Set(form, "IsAlreadyBeingSaved", true);
+            var messages = Ui.Answering(DialogResult.Yes, form.Close);
+            StringAssert.StartsWith("Die Daten konnten nicht gespeichert werden.", messages.Last());
+            Assert.IsTrue(form.Visible);
+            Assert.IsTrue(Ui.Tree(form).Modified);
+        }
+
+        [Test]
         public void FileThatIsNotWellFormedIsRefused()
         {
             string file = Path.Combine(dir, "kaputt.notnet");

@@ -52,6 +52,12 @@ namespace MyNotesDotNet.Tests
             Ui.Get<TextBox>(search, "textBoxSearch1").Text = "xyz";
             var message = Ui.Answering(DialogResult.OK, () => Press("btnSearchSimple")).Single();
             Assert.AreEqual("Keine Fundstellen für \"xyz\"", message);
+
+            // present by the culture's rules alone ("ae" for "æ"), which Find does not follow
+            rtb.Text = "Cæsar";
+            Ui.Get<TextBox>(search, "textBoxSearch1").Text = "Caesar";
+            Assert.AreEqual(0, Press("btnSearchSimple"));
+            Assert.AreEqual(0, rtb.SelectionLength);
         }
 
         [Test]

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -157,13 +158,32 @@ namespace MyNotesDotNet.Tests
             TreeNode folder = Ui.AddFolder(form, tree.Nodes[0], "Ordner");
             TreeNode inner = Ui.AddFolder(form, folder, "Innen");
             tree.SelectedNode = folder;
-            Ui.Click(form, "tsmiCutNode_Click");
-            tree.SelectedNode = inner;
+            TreeNode note = Ui.AddNote(form, "Notiz", "Text");
 
-            var refusal = Ui.Answering(DialogResult.OK, () => Ui.Click(form, "tsmiPasteNode_Click")).Single();
-            Assert.AreEqual("Ein Ordner kann nicht in sich selbst kopiert oder verschoben werden.", refusal);
-            Assert.AreSame(folder, tree.Nodes[0].Nodes[0]);
-            Assert.AreSame(inner, folder.Nodes[0]);
+            foreach (TreeNode target in new[] { inner, note })
+            {
+                tree.SelectedNode = folder;
+                Ui.Click(form, "tsmiCutNode_Click");
+                tree.SelectedNode = target;
+
+                var refusal = Ui.Answering(DialogResult.OK, () => Ui.Click(form, "tsmiPasteNode_Click")).Single();
+                Assert.AreEqual("Ein Ordner kann nicht in sich selbst kopiert oder verschoben werden.", refusal);
+                Assert.AreSame(folder, tree.Nodes[0].Nodes[0]);
+                CollectionAssert.AreEqual(new[] { note, inner }, folder.Nodes);
+            }
+        }
+
+        [Test]
+        public void DragOverAndDropBelowTheLastNodeMoveNothing()
+        {
+            TreeNode note = Ui.AddNote(form, "Notiz", "Text");
+            Point below = tree.PointToScreen(new Point(10, tree.ClientSize.Height - 5));
+            Assert.IsNull(tree.GetNodeAt(tree.PointToClient(below)));
+            DragEventArgs drag = new DragEventArgs(new DataObject(note), 0, below.X, below.Y, DragDropEffects.Move, DragDropEffects.Move);
+
+            Ui.Call(tree, "RtfTreeView_DragOver", tree, drag);
+            Ui.Call(tree, "RtfTreeView_DragDrop", tree, drag);
+            Assert.AreSame(note, tree.Nodes[0].Nodes[0]);
         }
 
         [Test]
