@@ -192,24 +192,21 @@ namespace MyRtbPrinter {
                 fmtRange.rc = rectToPrint;
                 fmtRange.rcPage = rectPage;
 
-                IntPtr wp = IntPtr.Zero;
-                IntPtr lp = IntPtr.Zero;
-                // lp holds 1 (render) or 0 (only measure) and is sent as wParam; wp will hold the
-                // pointer to the structure and is sent as lParam.
-                lp = new IntPtr(render ? 1 : 0);
-                wp = IntPtr.Zero;
+                // wParam is 1 (render) or 0 (only measure); lParam will hold the pointer to the
+                // structure.
+                IntPtr wParam = new IntPtr(render ? 1 : 0);
 
                 // The message takes a pointer, so the structure is copied into unmanaged memory,
                 // which is freed right after SendMessage returns.
-                wp = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmtRange));
-                Marshal.StructureToPtr(fmtRange, wp, false);
+                IntPtr lParam = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmtRange));
+                Marshal.StructureToPtr(fmtRange, lParam, false);
 
-                lp = RichTextBoxPrintCtrl.SendMessage(this.Handle, EM_FORMATRANGE, lp, wp);
-                Marshal.FreeCoTaskMem(wp);
+                IntPtr reply = RichTextBoxPrintCtrl.SendMessage(this.Handle, EM_FORMATRANGE, wParam, lParam);
+                Marshal.FreeCoTaskMem(lParam);
                 e.Graphics.ReleaseHdc(hdc);
                 // The reply is the index of the first character that did not fit on this page, and
                 // PrintPage uses it as the next start.
-                return lp.ToInt32();
+                return reply.ToInt32();
             }
         }
     }
