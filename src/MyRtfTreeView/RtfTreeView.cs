@@ -1113,7 +1113,7 @@ namespace MyRtfTreeView
         {
             DirectoryInfo di = new DirectoryInfo(folderPath);
 
-            TreeNode tnTop = new FolderNode(di.Name);
+            FolderNode tnTop = new FolderNode(di.Name);
             ImportFolder(tnTop, di);
             
             if(tnTop != null)
@@ -1138,7 +1138,7 @@ namespace MyRtfTreeView
                 FoldersCount++;
                 int inNodeFolders = 0;
                 int inNodeNotes = 0;
-                CountFoldersAndNotesInFolder(tnTop as FolderNode, ref inNodeFolders, ref inNodeNotes);
+                CountFoldersAndNotesInFolder(tnTop, ref inNodeFolders, ref inNodeNotes);
                 FoldersCount += inNodeFolders;
                 NotesCount += inNodeNotes;
 
@@ -1161,17 +1161,17 @@ namespace MyRtfTreeView
                 //There's no better way of RTF- and "unformatted text"-XML-container-support
                 if (fi.Extension == ".rtf" || fi.Extension == ".txt")
                 {
-                    TreeNode tnFile = new NoteNode("");
-                    (tnFile as NoteNode).Text = Path.GetFileNameWithoutExtension(fi.Name);
+                    NoteNode tnFile = new NoteNode("");
+                    tnFile.Text = Path.GetFileNameWithoutExtension(fi.Name);
                     try
                     {
                     //Read all RTF- and text-notes as RTF-strings 
-                        (tnFile as NoteNode).RtfText = File.ReadAllText(fi.FullName, Encoding.Default);
+                        tnFile.RtfText = File.ReadAllText(fi.FullName, Encoding.Default);
                         if (fi.Extension == ".txt")  //Mono reads plain text as RTF without an error, so store it as RTF
                         {
                             tempRtb.Font = RtbBox.Font;
-                            tempRtb.Text = (tnFile as NoteNode).RtfText;
-                            (tnFile as NoteNode).RtfText = tempRtb.Rtf;
+                            tempRtb.Text = tnFile.RtfText;
+                            tnFile.RtfText = tempRtb.Rtf;
                             tempRtb.Clear();
                         }
                     }
