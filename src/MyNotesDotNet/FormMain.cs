@@ -717,14 +717,14 @@ namespace MyNotesDotNet
                     double sizeMb = sizeKb / 1024.0;
                     if (sizeMb < 1)
                     {
-                        strSize = sizeKb.ToString(String.Format("F2")) + " KB";
+                        strSize = sizeKb.ToString("F2") + " KB";
                     }
                     else
                     {
-                        strSize = sizeMb.ToString(String.Format("F2")) + " MB";
+                        strSize = sizeMb.ToString("F2") + " MB";
                     }
 
-                    strSize += string.Format(" ({0} Bytes)", fi.Length.ToString());
+                    strSize += string.Format(" ({0} Bytes)", fi.Length);
 
                     StringBuilder sb = new StringBuilder();
                     sb.AppendLine("Geöffnete Datei:");

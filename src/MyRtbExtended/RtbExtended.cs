@@ -275,7 +275,6 @@ namespace MyRtbExtended
 
         private Font ReadFontDetails()
         {
-            int start = rtb1.SelectionStart;
             //Mono counts each line break twice in SelectionLength and throws from SelectionFont on an
             //empty line: so the selected text is counted and its line breaks are skipped
             string text = rtb1.SelectedText;
@@ -692,7 +691,7 @@ namespace MyRtbExtended
             float newSize;
             if (e.ClickedItem.Text != "Standard" && float.TryParse(e.ClickedItem.Text, out newSize))
             {
-                size = float.Parse(e.ClickedItem.Text);
+                size = newSize;
             }
             ChangeFontSize(size);
         }
