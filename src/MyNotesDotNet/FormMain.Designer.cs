@@ -36,7 +36,7 @@ namespace MyNotesDotNet
             this.tsmiSortNotesFolder = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiExpandAll = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiCollapsAll = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiCollapseAll = new System.Windows.Forms.ToolStripMenuItem();
             this.rtbExt = new MyRtbExtended.RtbExtended();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.lvFolderSelected = new System.Windows.Forms.ListView();
@@ -110,7 +110,7 @@ namespace MyNotesDotNet
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiWikiSearch = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiWikiSearch_German = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiWikiSeach_English = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiWikiSearch_English = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiWikiSearchFrench = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiInsertSymbol = new System.Windows.Forms.ToolStripMenuItem();
@@ -190,7 +190,7 @@ namespace MyNotesDotNet
             this.tsmiSortSelFolder,
             this.toolStripMenuItem3,
             this.tsmiExpandAll,
-            this.tsmiCollapsAll});
+            this.tsmiCollapseAll});
             this.cmsTreeView.Name = "cmsTreeView";
             this.cmsTreeView.Size = new System.Drawing.Size(215, 242);
             this.cmsTreeView.Opening += new System.ComponentModel.CancelEventHandler(this.cmsTreeView_Opening);
@@ -313,13 +313,13 @@ namespace MyNotesDotNet
             this.tsmiExpandAll.Text = "Alle erweitern";
             this.tsmiExpandAll.Click += new System.EventHandler(this.tsmiExpandAll_Click);
             // 
-            // tsmiCollapsAll
+            // tsmiCollapseAll
             // 
-            this.tsmiCollapsAll.Name = "tsmiCollapsAll";
-            this.tsmiCollapsAll.Size = new System.Drawing.Size(214, 22);
-            this.tsmiCollapsAll.Tag = "collapseall";
-            this.tsmiCollapsAll.Text = "Alle reduzieren";
-            this.tsmiCollapsAll.Click += new System.EventHandler(this.tsmiCollapsAll_Click);
+            this.tsmiCollapseAll.Name = "tsmiCollapseAll";
+            this.tsmiCollapseAll.Size = new System.Drawing.Size(214, 22);
+            this.tsmiCollapseAll.Tag = "collapseall";
+            this.tsmiCollapseAll.Text = "Alle reduzieren";
+            this.tsmiCollapseAll.Click += new System.EventHandler(this.tsmiCollapseAll_Click);
             // 
             // rtbExt
             // 
@@ -1013,7 +1013,7 @@ namespace MyNotesDotNet
             // 
             this.tsmiWikiSearch.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiWikiSearch_German,
-            this.tsmiWikiSeach_English,
+            this.tsmiWikiSearch_English,
             this.tsmiWikiSearchFrench});
             this.tsmiWikiSearch.Name = "tsmiWikiSearch";
             this.tsmiWikiSearch.Size = new System.Drawing.Size(224, 22);
@@ -1027,13 +1027,13 @@ namespace MyNotesDotNet
             this.tsmiWikiSearch_German.Text = "Deutsch";
             this.tsmiWikiSearch_German.Click += new System.EventHandler(this.tsmiWikiSearch_DropDownItems_Click);
             // 
-            // tsmiWikiSeach_English
+            // tsmiWikiSearch_English
             // 
-            this.tsmiWikiSeach_English.Name = "tsmiWikiSeach_English";
-            this.tsmiWikiSeach_English.Size = new System.Drawing.Size(135, 22);
-            this.tsmiWikiSeach_English.Tag = "en";
-            this.tsmiWikiSeach_English.Text = "Englisch";
-            this.tsmiWikiSeach_English.Click += new System.EventHandler(this.tsmiWikiSearch_DropDownItems_Click);
+            this.tsmiWikiSearch_English.Name = "tsmiWikiSearch_English";
+            this.tsmiWikiSearch_English.Size = new System.Drawing.Size(135, 22);
+            this.tsmiWikiSearch_English.Tag = "en";
+            this.tsmiWikiSearch_English.Text = "Englisch";
+            this.tsmiWikiSearch_English.Click += new System.EventHandler(this.tsmiWikiSearch_DropDownItems_Click);
             // 
             // tsmiWikiSearchFrench
             // 
@@ -1245,7 +1245,7 @@ namespace MyNotesDotNet
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem tsmiExpandAll;
-        private System.Windows.Forms.ToolStripMenuItem tsmiCollapsAll;
+        private System.Windows.Forms.ToolStripMenuItem tsmiCollapseAll;
         private System.Windows.Forms.ListView lvFolderSelected;
         private System.Windows.Forms.ToolStripStatusLabel tsslNodesNumber;
         private System.Windows.Forms.ToolStripButton tsbSearch;
@@ -1331,7 +1331,7 @@ namespace MyNotesDotNet
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem tsmiWikiSearch;
         private System.Windows.Forms.ToolStripMenuItem tsmiWikiSearch_German;
-        private System.Windows.Forms.ToolStripMenuItem tsmiWikiSeach_English;
+        private System.Windows.Forms.ToolStripMenuItem tsmiWikiSearch_English;
         private System.Windows.Forms.ToolStripMenuItem tsmiWikiSearchFrench;
     }
 }

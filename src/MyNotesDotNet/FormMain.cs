@@ -918,7 +918,7 @@ namespace MyNotesDotNet
             rtfTreeView.EndUpdate();
         }
 
-        private void tsmiCollapsAll_Click(object sender, EventArgs e)
+        private void tsmiCollapseAll_Click(object sender, EventArgs e)
         {
             rtfTreeView.ReadRtfIntoNode();
 

@@ -45,7 +45,7 @@ namespace MyNotesDotNet
             this.chkShowFormatToolStrip = new System.Windows.Forms.CheckBox();
             this.chkShowStatusStrip = new System.Windows.Forms.CheckBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btnSettingsdHelp = new System.Windows.Forms.Button();
+            this.btnSettingsHelp = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnAcceptSettings = new System.Windows.Forms.Button();
             this.btnResetSettings = new System.Windows.Forms.Button();
@@ -222,7 +222,7 @@ namespace MyNotesDotNet
             // 
             this.panel1.BackColor = System.Drawing.SystemColors.Window;
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.btnSettingsdHelp);
+            this.panel1.Controls.Add(this.btnSettingsHelp);
             this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Controls.Add(this.btnAcceptSettings);
             this.panel1.Controls.Add(this.btnResetSettings);
@@ -231,15 +231,15 @@ namespace MyNotesDotNet
             this.panel1.Size = new System.Drawing.Size(479, 34);
             this.panel1.TabIndex = 0;
             // 
-            // btnSettingsdHelp
+            // btnSettingsHelp
             // 
-            this.btnSettingsdHelp.Location = new System.Drawing.Point(6, 5);
-            this.btnSettingsdHelp.Name = "btnSettingsdHelp";
-            this.btnSettingsdHelp.Size = new System.Drawing.Size(26, 23);
-            this.btnSettingsdHelp.TabIndex = 4;
-            this.btnSettingsdHelp.Text = "?";
-            this.btnSettingsdHelp.UseVisualStyleBackColor = true;
-            this.btnSettingsdHelp.Click += new System.EventHandler(this.btnSettingsdHelp_Click);
+            this.btnSettingsHelp.Location = new System.Drawing.Point(6, 5);
+            this.btnSettingsHelp.Name = "btnSettingsHelp";
+            this.btnSettingsHelp.Size = new System.Drawing.Size(26, 23);
+            this.btnSettingsHelp.TabIndex = 4;
+            this.btnSettingsHelp.Text = "?";
+            this.btnSettingsHelp.UseVisualStyleBackColor = true;
+            this.btnSettingsHelp.Click += new System.EventHandler(this.btnSettingsHelp_Click);
             // 
             // btnCancel
             // 
@@ -319,6 +319,6 @@ namespace MyNotesDotNet
         private System.Windows.Forms.Button btnAcceptSettings;
         private System.Windows.Forms.Button btnResetSettings;
         private System.Windows.Forms.CheckBox chkEnableFileWatcher;
-        private System.Windows.Forms.Button btnSettingsdHelp;
+        private System.Windows.Forms.Button btnSettingsHelp;
     }
 }

@@ -195,7 +195,7 @@ namespace MyNotesDotNet
         }
 
 
-        private void btnSettingsdHelp_Click(object sender, EventArgs e)
+        private void btnSettingsHelp_Click(object sender, EventArgs e)
         {
             // The help text names the settings file and its folder, both taken from the path given
             // to the constructor.

@@ -134,7 +134,7 @@ namespace MyRtbExtended
                 }
             }
 
-            private void SeachRtb(string findString, bool matchCase)
+            private void SearchRtb(string findString, bool matchCase)
             {
 
                 if (IsFindTextPresent(findString))
@@ -229,7 +229,7 @@ namespace MyRtbExtended
 
             private void btnSearch_Click(object sender, EventArgs e)
             {
-                SeachRtb(searchString, isMatchCase);
+                SearchRtb(searchString, isMatchCase);
             }
 
             /// <summary>

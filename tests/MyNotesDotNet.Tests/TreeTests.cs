@@ -198,12 +198,12 @@ namespace MyNotesDotNet.Tests
             Assert.IsTrue(tree.Nodes[0].IsExpanded && folder.IsExpanded && inner.IsExpanded);
 
             tree.SelectedNode = tree.Nodes[0];
-            Ui.Click(form, "tsmiCollapsAll_Click");
+            Ui.Click(form, "tsmiCollapseAll_Click");
             Assert.IsFalse(tree.Nodes[0].IsExpanded);
             Assert.IsTrue(folder.IsExpanded);
 
             tree.SelectedNode = inner;
-            Ui.Click(form, "tsmiCollapsAll_Click");
+            Ui.Click(form, "tsmiCollapseAll_Click");
             Assert.IsFalse(folder.IsExpanded || inner.IsExpanded);
         }
 
