@@ -1040,8 +1040,7 @@ namespace MyRtfTreeView
                 DirectoryInfo di = new DirectoryInfo(folderPath);
                 di.Create();
 
-                TreeNode tnParent = SelectedNode;
-                ExportSelNode(di, tnParent);
+                ExportSelNode(di, SelectedNode);
 
                 MessageBox.Show("Export in " + folderPath + " beendet.", Application.ProductName);  // finished exporting
             }
@@ -1343,8 +1342,7 @@ namespace MyRtfTreeView
                     // nodes nested in folder
                     if (tn.Nodes.Count > 0)
                     {
-                        TreeNodeCollection child = tn.Nodes;
-                        SaveNodes(child, xmlWriter);
+                        SaveNodes(tn.Nodes, xmlWriter);
                     }
 
                     xmlWriter.WriteEndElement();
